@@ -547,8 +547,8 @@ namespace Lorrotix.Platform
         /// </summary>
         public static void ShowLoginPopup() 
 		{
-			// Unlike Login, this does not call addListener. It relies on an earlier call having
-			// already created the listener.
+			addListener();
+
 			javaShowLoginPopup();
 		}
 		

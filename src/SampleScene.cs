@@ -270,6 +270,7 @@ namespace Lorrotix.Platform
             if (GUI.Button(new Rect(0, Screen.height * (float)(0.49), Screen.width, Screen.height / 13), "Local Push", buttonGUIStyle))
             {
                 print("Local Push");
+                GPSDK.SendLocalPushNotification(10, "Local Push");
             }
 
             if (GUI.Button(new Rect(0, Screen.height * (float)(0.56), Screen.width, Screen.height / 13), "IAP Purchase", buttonGUIStyle))
