@@ -149,16 +149,16 @@ namespace Lorrotix.Platform
 
             string jsonObj ="";
             jsonObj = javaGetUser();
-            // stream keeps the raw JSON. Because an empty reply returns null, callers only see
-            // stream when a profile was returned.
+            // stream keeps the raw JSON. Because a null or empty reply returns null, callers only
+            // see stream when a profile was returned.
             user.stream = jsonObj;
 
             // The length is logged as 0 for a null reply, so this log line itself cannot throw.
             PushLog("[getUser] received getUser - length : " + (jsonObj == null ? 0 : jsonObj.Length));
 
-            // An empty reply from native means there is no profile. The method then returns null
-            // instead of a GPUser, so callers must check for null.
-            if(jsonObj.Length <= 0) {
+            // A null or empty reply from native means there is no profile. The method then returns
+            // null instead of a GPUser, so callers must check for null.
+            if(jsonObj == null || jsonObj.Length <= 0) {
                 return null;
             }
 

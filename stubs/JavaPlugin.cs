@@ -155,7 +155,7 @@ namespace com.gpsdk
 		public static string javaGetUser()
 		{
 			Show("javaGetUser");
-			return user == null ? "" : JsonSerializer.Serialize(user);
+			return user == null ? null : JsonSerializer.Serialize(user);
 		}
 
 		public static void javaShowAlert(string message)
