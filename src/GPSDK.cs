@@ -463,9 +463,9 @@ namespace Lorrotix.Platform
 				user.blockEndDate = blockEndDate;
 			}
 			
-			// Any non-empty isLinked value, including "0" or "false", marks the user as linked.
-			// Only a missing or empty value gives false.
-			if(isLinked.Length > 0) {
+			// A missing or empty isLinked value, "0" or "false" gives false. Any other value marks
+			// the user as linked.
+			if(isLinked.Length > 0 && isLinked != "0" && isLinked.ToLower() != "false") {
 				user.isLinked = true;
 			} else {
 				user.isLinked = false;

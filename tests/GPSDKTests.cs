@@ -52,7 +52,7 @@ namespace Lorrotix.Platform.Tests
 			Assert.Null(user.name);
 			Assert.True(user.isAgreedPush);
 			Assert.True(user.isAgreedNightPush);
-			Assert.True(user.isLinked);
+			Assert.False(user.isLinked);
 		}
 
 		[Fact]
