@@ -23,7 +23,7 @@ namespace Lorrotix.Platform
 		/// zero-argument wrapper in the Java Function region depends on this.
 		/// </summary>
 		public static void javaCall(string package, string method, params object[] args) {
-			AndroidJavaClass jc = new AndroidJavaClass(package);
+			using AndroidJavaClass jc = new AndroidJavaClass(package);
 			if(args == null) {
 				jc.Call(method);
 			} else {
@@ -34,7 +34,7 @@ namespace Lorrotix.Platform
 		}
 
 		public static void javaCallStatic(string package, string method, params object[] args) {
-			AndroidJavaClass jc = new AndroidJavaClass(package);
+			using AndroidJavaClass jc = new AndroidJavaClass(package);
 			if(args == null) {
 				jc.CallStatic(method);
 			} else {
@@ -48,7 +48,7 @@ namespace Lorrotix.Platform
 		/// Same null-args rule as javaCallStatic. Only the call with arguments is logged.
 		/// </summary>
 		public static string javaCallStaticRet(string package, string method, params object[] args) {
-			AndroidJavaClass jc = new AndroidJavaClass(package);
+			using AndroidJavaClass jc = new AndroidJavaClass(package);
 			if(args == null) {
 				return jc.CallStatic<string>(method);
 			} else {
@@ -58,7 +58,7 @@ namespace Lorrotix.Platform
 		}
 
 		public static bool javaCallStaticRetBool(string package, string method, params object[] args) {
-			AndroidJavaClass jc = new AndroidJavaClass(package);
+			using AndroidJavaClass jc = new AndroidJavaClass(package);
 			if(args == null) {
 				return jc.CallStatic<bool>(method);
 			} else {
@@ -68,7 +68,7 @@ namespace Lorrotix.Platform
 		}
 		
 		public static int javaCallStaticRetInt(string package, string method, params object[] args) {
-			AndroidJavaClass jc = new AndroidJavaClass(package);
+			using AndroidJavaClass jc = new AndroidJavaClass(package);
 			if(args == null) {
 				return jc.CallStatic<int>(method);
 			} else {

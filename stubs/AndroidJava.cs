@@ -6,13 +6,18 @@ using System.Reflection;
 
 namespace UnityEngine
 {
-	public class AndroidJavaObject
+	public class AndroidJavaObject : IDisposable
 	{
 		private readonly string className;
 
 		public AndroidJavaObject(string className)
 		{
 			this.className = className;
+		}
+
+		// No Java reference is held here, so there is nothing to release.
+		public void Dispose()
+		{
 		}
 
 		public override string ToString()
