@@ -41,8 +41,8 @@ namespace Lorrotix.Platform
 
             GPListener.onReceivedBannerLink = receivedBannerLink;
 
-            // This handler is added with +=, while the others are assigned. Running Start again
-            // stacks another agreedTerms call instead of replacing it.
+            // This handler is added with +=, while the others are assigned. InitSDK above has
+            // cleared every delegate, so running Start again still leaves one agreedTerms call.
             GPListener.onAgreedTerms += agreedTerms;
 
 
