@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
 using UnityEngine;
-using GPSDKSettings = Lorrotix.Platform.GPSDKSettings;
-using GPListener = Lorrotix.Platform.GPListener;
 
 namespace Lorrotix.Platform
 {
@@ -147,8 +145,7 @@ namespace Lorrotix.Platform
         public static GPUser getUser() {
             GPUser user = new GPUser();
 
-            string jsonObj ="";
-            jsonObj = javaGetUser();
+            string jsonObj = javaGetUser();
             // stream keeps the raw JSON. Because a null or empty reply returns null, callers only
             // see stream when a profile was returned.
             user.stream = jsonObj;
@@ -197,143 +194,143 @@ namespace Lorrotix.Platform
 			// of failing a string cast.
 			if(dic["id"] != null)
 			{
-				uid = (string)dic["id"].ToString();
+				uid = dic["id"].ToString();
 			}
 			
 			if(dic["platformUID"] != null)
 			{
-				platformUID = (string)dic["platformUID"].ToString();
+				platformUID = dic["platformUID"].ToString();
 			}
 
 			if(dic["provider"] != null)
 			{
-				provider = (string)dic["provider"].ToString();
+				provider = dic["provider"].ToString();
 			}
 			
 			if(dic["gameID"] != null)
 			{
-				gameID = (string)dic["gameID"].ToString();
+				gameID = dic["gameID"].ToString();
 			}
 
 			if(dic["email"] != null)
 			{
-				email = (string)dic["email"].ToString();
+				email = dic["email"].ToString();
 			}
 
 			if(dic["name"] != null)
 			{
-				name = (string)dic["name"].ToString();
+				name = dic["name"].ToString();
 			}
 			
 			if(dic["pictureURL"] != null)
 			{
-				pictureURL = (string)dic["pictureURL"].ToString();
+				pictureURL = dic["pictureURL"].ToString();
 			}
 
 			if(dic["gender"] != null)
 			{
-				gender = (string)dic["gender"].ToString();
+				gender = dic["gender"].ToString();
 			}
 
 			if(dic["market"] != null)
 			{
-				market = (string)dic["market"].ToString();
+				market = dic["market"].ToString();
 			}
 			
 			if(dic["accessTokenPlatform"] != null)
 			{
-				accessToken = (string)dic["accessTokenPlatform"].ToString();
+				accessToken = dic["accessTokenPlatform"].ToString();
 			}
 			
 			if(dic["refreshTokenPlatform"] != null)
 			{
-				refreshToken = (string)dic["refreshTokenPlatform"].ToString();
+				refreshToken = dic["refreshTokenPlatform"].ToString();
 			}
 
 			if(dic["locale"] != null)
 			{
-				locale = (string)dic["locale"].ToString();
+				locale = dic["locale"].ToString();
 			}
 						
 			if(dic["pushToken"] != null)
 			{
-				pushToken = (string)dic["pushToken"].ToString();
+				pushToken = dic["pushToken"].ToString();
 			}
 			
 			if(dic["gameToken"] != null)
 			{
-				gameToken = (string)dic["gameToken"].ToString();
+				gameToken = dic["gameToken"].ToString();
 			}
 			
 			if(dic["isLinked"] != null)
 			{
-				isLinked = (string)dic["isLinked"].ToString();
+				isLinked = dic["isLinked"].ToString();
 			}
 			
 			if(dic["facebookID"] != null)
 			{
-				facebookID = (string)dic["facebookID"].ToString();
+				facebookID = dic["facebookID"].ToString();
 			}
 			
 			if(dic["googlePlusID"] != null)
 			{
-				googlePlusID = (string)dic["googlePlusID"].ToString();
+				googlePlusID = dic["googlePlusID"].ToString();
 			}
 
 			if(dic["googlePlayID"] != null)
 			{
-				googlePlayID = (string)dic["googlePlayID"].ToString();
+				googlePlayID = dic["googlePlayID"].ToString();
 			}
 
 			if(dic["facebookEmail"] != null)
 			{
-				facebookEmail = (string)dic["facebookEmail"].ToString();
+				facebookEmail = dic["facebookEmail"].ToString();
 			}
 			
 			if(dic["googlePlusEmail"] != null)
 			{
-				googlePlusEmail = (string)dic["googlePlusEmail"].ToString();
+				googlePlusEmail = dic["googlePlusEmail"].ToString();
 			}
 			
 			if(dic["googlePlayEmail"] != null)
 			{
-				googlePlayEmail = (string)dic["googlePlayEmail"].ToString();
+				googlePlayEmail = dic["googlePlayEmail"].ToString();
 			}
 
 			if(dic["appleID"] != null)
 			{
-				appleID = (string)dic["appleID"].ToString();
+				appleID = dic["appleID"].ToString();
 			}
 						
 			if(dic["paymentKey"] != null)
 			{
-				paymentKey = (string)dic["paymentKey"].ToString();
+				paymentKey = dic["paymentKey"].ToString();
 			}
 			
 			if(dic["blockReason"] != null)
 			{
-				blockReason = (string)dic["blockReason"].ToString();
+				blockReason = dic["blockReason"].ToString();
 			}
 			
 			if(dic["blockStartDate"] != null)
 			{
-				blockStartDate = (string)dic["blockStartDate"].ToString();
+				blockStartDate = dic["blockStartDate"].ToString();
 			}
 			
 			if(dic["blockEndDate"] != null)
 			{
-				blockEndDate = (string)dic["blockEndDate"].ToString();
+				blockEndDate = dic["blockEndDate"].ToString();
 			}
 			
             // Only the string values "1" and "true" count as agreement. A JSON true or 1
             // deserializes to a bool or a number, which never equals a string, so it reads as
             // false.
             if(dic["isAgreedPush"] != null) {
-                user.isAgreedPush = ((dic["isAgreedPush"].Equals("1") || dic["isAgreedPush"].Equals("true")) ? true : false);
+                user.isAgreedPush = dic["isAgreedPush"].Equals("1") || dic["isAgreedPush"].Equals("true");
             }
             if (dic["isAgreedNightPush"] != null)
             {
-                user.isAgreedNightPush = ((dic["isAgreedNightPush"].Equals("1") || dic["isAgreedNightPush"].Equals("true")) ? true : false);
+                user.isAgreedNightPush = dic["isAgreedNightPush"].Equals("1") || dic["isAgreedNightPush"].Equals("true");
             }
 
 			// Empty values are not copied. Those GPUser fields keep whatever default the type
@@ -508,7 +505,7 @@ namespace Lorrotix.Platform
 			// is not kept across scene loads. After a scene change, the next call that runs
 			// addListener creates a fresh one, and the static subscriptions carry over.
 			GameObject obj = new GameObject("GPListener");
-		    GPListener listener = obj.AddComponent<GPListener>();
+		    obj.AddComponent<GPListener>();
 
             Debug.Log("[GPSDK] addListener : GPListener is created.");
             PushLog("[GPSDK] addListener : GPListener is created.");
@@ -921,7 +918,7 @@ namespace Lorrotix.Platform
 
         public static string javaGetUser()
         {
-            return (string)javaCallStaticRet("com.gpsdk.JavaPlugin", "javaGetUser", null);
+            return javaCallStaticRet("com.gpsdk.JavaPlugin", "javaGetUser", null);
         }
 
         public static void javaShowAlert(string message)
