@@ -104,7 +104,7 @@ namespace Lorrotix.Platform
         private void finishedGetAccountLinkStatus()
         {
             print("finishedGetAccountLinkStatus");
-            GPUser user = GPSDK.getUser();
+            GPSDK.getUser();
         }
 
         private void receivedBannerLink(string url)
@@ -216,7 +216,7 @@ namespace Lorrotix.Platform
             labelGUIStyle.fontSize = 35;
 
             GUI.contentColor = Color.red;
-            GUI.Label(new Rect(0, Screen.height * (float)(0.31), Screen.width, Screen.height / 14), stringVersion, labelGUIStyle);
+            GUI.Label(new Rect(0, Screen.height * 0.31f, Screen.width, Screen.height / 14), stringVersion, labelGUIStyle);
 
             GUI.contentColor = Color.black;
 
@@ -254,50 +254,50 @@ namespace Lorrotix.Platform
             // Integer division sets the row height. On a 1920-pixel-high screen this row starts at
             // y = 672 and is 1920 / 13 = 147 pixels tall. The rows below start 7% of the height
             // further down each time.
-            if (GUI.Button(new Rect(0, Screen.height * (float)(0.35), Screen.width, Screen.height / 13), "Login"))
+            if (GUI.Button(new Rect(0, Screen.height * 0.35f, Screen.width, Screen.height / 13), "Login"))
             {
                 print("Login");
 
                 GPSDK.ShowLoginPopup();
             }
 
-            if (GUI.Button(new Rect(0, Screen.height * (float)(0.42), Screen.width, Screen.height / 13), "Logout", buttonGUIStyle))
+            if (GUI.Button(new Rect(0, Screen.height * 0.42f, Screen.width, Screen.height / 13), "Logout", buttonGUIStyle))
             {
                 print("Logout");
                 GPSDK.Logout();
             }
 
-            if (GUI.Button(new Rect(0, Screen.height * (float)(0.49), Screen.width, Screen.height / 13), "Local Push", buttonGUIStyle))
+            if (GUI.Button(new Rect(0, Screen.height * 0.49f, Screen.width, Screen.height / 13), "Local Push", buttonGUIStyle))
             {
                 print("Local Push");
                 GPSDK.SendLocalPushNotification(10, "Local Push");
             }
 
-            if (GUI.Button(new Rect(0, Screen.height * (float)(0.56), Screen.width, Screen.height / 13), "IAP Purchase", buttonGUIStyle))
+            if (GUI.Button(new Rect(0, Screen.height * 0.56f, Screen.width, Screen.height / 13), "IAP Purchase", buttonGUIStyle))
             {
                 print("IAP Purchase");
                 GPSDK.PurchaseItem("com.garlania.iap.test");
             }
 
-            if (GUI.Button(new Rect(0, Screen.height * (float)(0.63), Screen.width, Screen.height / 13), "IAP List", buttonGUIStyle))
+            if (GUI.Button(new Rect(0, Screen.height * 0.63f, Screen.width, Screen.height / 13), "IAP List", buttonGUIStyle))
             {
                 print("IAP List");
                 GPSDK.GetAllProucts("kr");
             }
 
-            if (GUI.Button(new Rect(0, Screen.height * (float)(0.70), Screen.width, Screen.height / 13), "Promotion", buttonGUIStyle))
+            if (GUI.Button(new Rect(0, Screen.height * 0.70f, Screen.width, Screen.height / 13), "Promotion", buttonGUIStyle))
             {
                 print("Promotion");
                 GPSDK.ShowBannerTestPopup();
             }
 
-            if (GUI.Button(new Rect(0, Screen.height * (float)(0.77), Screen.width, Screen.height / 13), "Support", buttonGUIStyle))
+            if (GUI.Button(new Rect(0, Screen.height * 0.77f, Screen.width, Screen.height / 13), "Support", buttonGUIStyle))
             {
                 print("Support");
                 GPSDK.ShowSupportView();
             }
 
-            if (GUI.Button(new Rect(0, Screen.height * (float)(0.84), Screen.width, Screen.height / 13), "Agreement", buttonGUIStyle))
+            if (GUI.Button(new Rect(0, Screen.height * 0.84f, Screen.width, Screen.height / 13), "Agreement", buttonGUIStyle))
             {
                 print("Agreement");
                 GPSDK.ShowAgreementView("");
